@@ -160,7 +160,8 @@ namespace RootPro.RootProCAD
         /// description", "drawing id paper|part name state printable", "layout id paperID drawingID
         /// name numerator denominator enableScaleY angle", "shape drawingID layerID", "view
         /// drawingID active", "current layerID", "currentlayout layoutID". Blank lines and lines
-        /// starting with # are skipped. Without views, the first paper's view is active.
+        /// starting with # are skipped. Without views, the first paper's view is active; without a
+        /// current layout, the first paper's own layout is current.
         /// </summary>
         internal void Read(string[] lines)
         {
@@ -204,8 +205,9 @@ namespace RootPro.RootProCAD
                         break;
                 }
             }
-            if (CurrentLayout == null && Drawings.OfType<Paper>().Any(p => p.Layouts.Count > 0))
-                CurrentLayout = Drawings.OfType<Paper>().First(p => p.Layouts.Count > 0).Layouts[0];
+            Layout paperLayout = Drawings.SelectMany(d => d.Layouts).FirstOrDefault(l => l.Drawing is Paper);
+            if (CurrentLayout == null && paperLayout != null)
+                CurrentLayout = paperLayout;
             if (Window.ActiveTabView == null && Drawings.OfType<Paper>().Any())
                 Window.TabViews.Open(Drawings.OfType<Paper>().First()).Activate();
         }

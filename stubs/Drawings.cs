@@ -94,7 +94,7 @@ namespace RootPro.RootProCAD
 
         /// <summary>
         /// Removes the drawing, the layouts that place it on a paper and its tab views; the
-        /// paper's first layout becomes current when the current layout goes.
+        /// paper's own layout becomes current when the current layout goes.
         /// </summary>
         public void Remove(Drawing drawing)
         {
@@ -105,7 +105,7 @@ namespace RootPro.RootProCAD
                 view.Close();
             drawings.Remove(drawing);
             if (doc.CurrentLayout != null && doc.CurrentLayout.Drawing == drawing)
-                doc.CurrentLayout = drawings.OfType<Paper>().First().Layouts[0];
+                doc.CurrentLayout = drawings.OfType<Paper>().First().Layouts.First(l => l.Drawing is Paper);
         }
 
         public void RemoveAt(int index) => Remove(drawings[index]);

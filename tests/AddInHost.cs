@@ -66,6 +66,17 @@ namespace RCAddInSelectLayerGroupCS.Tests
             Click(item, Tab(tabIndex));
         }
 
+        /// <summary>
+        /// Opens and closes a context menu over a control as a right-click does; Mono's Show
+        /// alone leaves SourceControl unset.
+        /// </summary>
+        public static void OpenMenu(ContextMenuStrip menu, Control source, System.Drawing.Point at)
+        {
+            typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(menu, new object[] { source });
+            menu.Show(source, at);
+            menu.Close();
+        }
+
         public static T Get<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
 
