@@ -22,10 +22,11 @@ namespace RCAddInSelectLayerGroupCS.Tests
                 OpenMenu(Get<ContextMenuStrip>(h.Tab(0), "layerContextMenuStrip"), button, System.Drawing.Point.Empty);
 
                 Assert.Equal(3, Get<int>(h.Tab(0), "lastContextMenuSelectLayerIndex"));
-                Assert.Equal(new[] { false, true, false, false, true, false, true },
+                ToolStripMenuItem Item(string name) => Get<ToolStripMenuItem>(h.Tab(0), name);
+                Assert.Equal(new[] { false, true, false, false, true, false },
                              new[] { "editLayerToolStripMenuItem", "lockLayerToolStripMenuItem", "undisplayLayerToolStripMenuItem",
-                                     "currentLayerToolStripMenuItem", "hideLayerToolStripMenuItem", "printLayerToolStripMenuItem",
-                                     "deleteToolStripMenuItem" }.Select(n => Get<ToolStripMenuItem>(h.Tab(0), n).Checked || (n == "deleteToolStripMenuItem" && Get<ToolStripMenuItem>(h.Tab(0), n).Enabled)));
+                                     "currentLayerToolStripMenuItem", "hideLayerToolStripMenuItem", "printLayerToolStripMenuItem" }.Select(n => Item(n).Checked));
+                Assert.True(Item("deleteToolStripMenuItem").Enabled);
             }
         }
 
