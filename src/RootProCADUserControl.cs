@@ -2952,8 +2952,8 @@ namespace RCAddInSelectLayerGroupCS
                 return;//削除しようとしているレイヤグループの以外にレイヤグループが存在しないので処理を終了させる
             }
 
-            // The group is not deleted when IsDeleteableLayer refuses it; no message is shown in
-            // that case.
+            // The group is not deleted when IsDeleteableLayer refuses it; that call shows its own
+            // message.
             if (!AddInTools.IsDeleteableLayer(doc, deleteLayer, false, true))//親ではなく、見つかった最初のみにしておく
             {
                 return;//削除できないレイヤグループ

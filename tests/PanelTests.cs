@@ -54,7 +54,7 @@ namespace RCAddInSelectLayerGroupCS.Tests
         }
 
         [Fact]
-        public void Panel_IsDisabledOffPaperAndPartTabsAndWithTwoPapers()
+        public void Panel_IsDisabledWithTwoPapers()
         {
             using (AddInHost h = new AddInHost())
             {
@@ -177,13 +177,17 @@ namespace RCAddInSelectLayerGroupCS.Tests
                     int row = i;
                     buttons[i].Paint += (s, e) => paints[row]++;
                 }
+                int tabPaints = 0;
+                h.Tabs.DrawItem += (s, e) => tabPaints += e.Index == 0 ? 1 : 0;
                 System.Windows.Forms.Application.DoEvents();
                 Array.Clear(paints, 0, 16);
+                tabPaints = 0;
 
                 Shape shape = doc.CurrentDrawing.Shapes.Add(new Shape { LayerID = buttons[3].layer.ID });
                 System.Windows.Forms.Application.DoEvents();
                 Assert.True(buttons[3].layer.IsInUse);
                 Assert.Equal(new[] { 0, 1, 0 }, paints.Skip(2).Take(3).Select(p => Math.Min(p, 1)));
+                Assert.True(tabPaints > 0);
 
                 Array.Clear(paints, 0, 16);
                 shape.LayerID = buttons[4].layer.ID;
