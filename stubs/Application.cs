@@ -75,8 +75,8 @@ namespace RootPro.RootProCAD
         internal void OnDocumentActivated(Document d) => DocumentActivated?.Invoke(this, new DocumentEventArgs(d));
         internal void OnDocumentBeforeSave(Document d) => DocumentBeforeSave?.Invoke(this, new DocumentBeforeSaveEventArgs(d));
         internal void OnCurrentDrawingChanged() => CurrentDrawingChanged?.Invoke(this, new CurrentDrawingChangedEventArgs());
-        internal void OnDrawingAdded(Drawing d) => DrawingAdded?.Invoke(this, new DrawingEventArgs(d));
-        internal void OnDrawingChanged(Drawing d) => DrawingChanged?.Invoke(this, new DrawingChangedEventArgs(d));
+        internal void OnDrawingAdded() => DrawingAdded?.Invoke(this, new DrawingEventArgs());
+        internal void OnDrawingChanged() => DrawingChanged?.Invoke(this, new DrawingChangedEventArgs());
         internal void OnLayoutAdded(Layout l) => LayoutAdded?.Invoke(this, new LayoutEventArgs(l));
         internal void OnLayoutChanged(Layout l) => LayoutChanged?.Invoke(this, new LayoutChangedEventArgs(l));
         internal void OnLayoutDeleting(Layout l) => LayoutDeleting?.Invoke(this, new LayoutDeletingEventArgs(l));

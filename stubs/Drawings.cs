@@ -46,7 +46,7 @@ namespace RootPro.RootProCAD
             if (Equals(field, value))
                 return;
             field = value;
-            Document.Raise(a => a.OnDrawingChanged(this));
+            Document.Raise(a => a.OnDrawingChanged());
         }
     }
 
@@ -86,7 +86,7 @@ namespace RootPro.RootProCAD
         private T Add<T>(T drawing) where T : Drawing
         {
             drawings.Add(drawing);
-            doc.Raise(a => a.OnDrawingAdded(drawing));
+            doc.Raise(a => a.OnDrawingAdded());
             return drawing;
         }
 

@@ -47,16 +47,9 @@ namespace RootPro.RootProCAD
         public LayoutDeletingEventArgs(Layout layout) : base(layout) { }
     }
 
-    public class DrawingEventArgs : EventArgs
-    {
-        public DrawingEventArgs(Drawing drawing) { Drawing = drawing; }
-        public Drawing Drawing { get; }
-    }
+    public class DrawingEventArgs : EventArgs { }
 
-    public class DrawingChangedEventArgs : DrawingEventArgs
-    {
-        public DrawingChangedEventArgs(Drawing drawing) : base(drawing) { }
-    }
+    public class DrawingChangedEventArgs : DrawingEventArgs { }
 
     public class CurrentDrawingChangedEventArgs : EventArgs { }
 
