@@ -306,7 +306,8 @@ namespace RCAddInSelectLayerGroupCS
       Color color = layerToolTip.ForeColor;
       TextFormatFlags flags = TextFormatFlags.Default;
 
-      TextRenderer.DrawText( e.Graphics, e.ToolTipText, this.Font, bounds, color, flags );
+      // The text set in layerToolTip_Popup is drawn; under Mono e.ToolTipText still holds the previous one.
+      TextRenderer.DrawText( e.Graphics, layerToolTip.GetToolTip( e.AssociatedControl ), this.Font, bounds, color, flags );
     }
 
     /// <summary>
@@ -1392,14 +1393,15 @@ namespace RCAddInSelectLayerGroupCS
             }
           }
 
-          // Y scaling is turned off, so the X ratio alone sets the scale.
-          selectedLayout.EnableScaleY = false;
-          selectedLayout.ScaleXNumerator = scaleNumerator;
-          selectedLayout.ScaleXDenominator = scaleDenominator;
+          // The layout becomes current before its scale changes, so the panel follows this group.
           if( IsDocumentCurrentLayer() )
           {
             doc.CurrentLayout = selectedLayout;
           }
+          // Y scaling is turned off, so the X ratio alone sets the scale.
+          selectedLayout.EnableScaleY = false;
+          selectedLayout.ScaleXNumerator = scaleNumerator;
+          selectedLayout.ScaleXDenominator = scaleDenominator;
         }
         else
         {

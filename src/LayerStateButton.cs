@@ -14,10 +14,16 @@ namespace RCAddInSelectLayerGroupCS
     /// </summary>
     public int layerIndex = -1;
 
+    private RootProCAD.Layer stateLayer = null;
+
     /// <summary>
-    /// 表示するレイヤ(空きの行では null)
+    /// 表示するレイヤ(空きの行では null)。設定すると再描画する
     /// </summary>
-    public RootProCAD.Layer layer = null;
+    public RootProCAD.Layer layer
+    {
+      get { return stateLayer; }
+      set { stateLayer = value; this.Invalidate(); }
+    }
 
     /// <summary>
     /// レイヤの状態を描画する

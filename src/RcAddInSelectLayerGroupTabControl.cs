@@ -19,6 +19,15 @@ namespace RCAddInSelectLayerGroupCS
     }
 
     /// <summary>
+    /// タブページのレイヤ制御部品の有効・無効が変わるとタブを再描画する
+    /// </summary>
+    protected override void OnControlAdded( ControlEventArgs e )
+    {
+      base.OnControlAdded( e );
+      e.Control.ControlAdded += ( sender, added ) => added.Control.EnabledChanged += ( s, a ) => this.Invalidate();
+    }
+
+    /// <summary>
     /// 指定位置にあるタブの添え字を返す
     /// </summary>
     /// <param name="point">クライアント座標</param>

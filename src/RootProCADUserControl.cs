@@ -1194,8 +1194,10 @@ namespace RCAddInSelectLayerGroupCS
             if (this.lastSelectTabIndex != selectTabIndex)
             {
                 // Only on the paper tab does selecting a group switch the current layer and
-                // layout; on other tabs the switch itself came from the application.
-                if (AddInTools.GetActiveTabViewType(app) == AddInTools.RC_TabViewType.RC_TabViewType_Paper)
+                // layout; on other tabs the switch itself came from the application. A current
+                // layer already in the selected group is kept, as in App_CurrentDrawingChanged.
+                if ((AddInTools.GetActiveTabViewType(app) == AddInTools.RC_TabViewType.RC_TabViewType_Paper)
+                    && !this.layerGroupsLayerControls[selectTabIndex].IsDocumentCurrentLayer())
                 {
                     SetCurrentLayerAndLayoutInLayerGroup(selectTabIndex);
                 }
@@ -3225,8 +3227,8 @@ namespace RCAddInSelectLayerGroupCS
             Color fontColor = groupToolTip.ForeColor;
             TextFormatFlags format = TextFormatFlags.Default;
 
-            //テキスト表示
-            TextRenderer.DrawText(e.Graphics, e.ToolTipText, this.Font, floor_rect, fontColor, format);
+            //テキスト表示(Popup で設定した文字列。Mono では e.ToolTipText が前回の文字列のままになる)
+            TextRenderer.DrawText(e.Graphics, groupToolTip.GetToolTip(e.AssociatedControl), this.Font, floor_rect, fontColor, format);
         }
 
         private void manualToolStripMenuItem_Click(object sender, EventArgs e)

@@ -59,9 +59,7 @@ namespace RootPro.RootProCAD
         public event CurrentLayerChangedEventHandler CurrentLayerChanged;
         public event LayerEventHandler LayerAdded;
         public event LayerChangedEventHandler LayerChanged;
-#pragma warning disable CS0067 // the stand-in has no way to reorder layers
         public event LayerOrderChangedEventHandler LayerOrderChanged;
-#pragma warning restore CS0067
         public event LayerDeletingEventHandler LayerDeleting;
         public event ShapeEventHandler ShapeAdded;
         public event ShapeEventHandler ShapeDelete;
@@ -83,6 +81,7 @@ namespace RootPro.RootProCAD
         internal void OnCurrentLayerChanged() => CurrentLayerChanged?.Invoke(this, new CurrentLayerChangedEventArgs());
         internal void OnLayerAdded(Layer l) => LayerAdded?.Invoke(this, new LayerEventArgs(l));
         internal void OnLayerChanged(Layer l) => LayerChanged?.Invoke(this, new LayerChangedEventArgs(l));
+        internal void OnLayerOrderChanged() => LayerOrderChanged?.Invoke(this, new LayerOrderChangedEventArgs());
         internal void OnLayerDeleting(Layer l) => LayerDeleting?.Invoke(this, new LayerDeletingEventArgs(l));
         internal void OnShapeAdded(Shape s) => ShapeAdded?.Invoke(this, new ShapeEventArgs(s));
         internal void OnShapeDelete(Shape s) => ShapeDelete?.Invoke(this, new ShapeEventArgs(s));

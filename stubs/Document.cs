@@ -107,6 +107,13 @@ namespace RootPro.RootProCAD
             }
         }
 
+        /// <summary>Host side: makes this open document the active one.</summary>
+        public void Activate()
+        {
+            Application.ActiveDocument = this;
+            Application.OnDocumentActivated(this);
+        }
+
         internal int NewID() => nextID++;
 
         internal int UseID(int id)
@@ -161,10 +168,12 @@ namespace RootPro.RootProCAD
         /// name numerator denominator enableScaleY angle", "shape drawingID layerID", "view
         /// drawingID active", "current layerID", "currentlayout layoutID". Blank lines and lines
         /// starting with # are skipped. Without views, the first paper's view is active; without a
-        /// current layout, the first paper's own layout is current.
+        /// current layout, the first paper's own layout is current. The current layout is set
+        /// before the active view, so an active part tab keeps its drawing current.
         /// </summary>
         internal void Read(string[] lines)
         {
+            UI.TabView activeView = null;
             foreach (string[] f in lines.Where(l => l.Trim() != "" && !l.StartsWith("#")).Select(l => l.Split('\t')))
             {
                 switch (f[0])
@@ -195,7 +204,7 @@ namespace RootPro.RootProCAD
                     case "view":
                         UI.TabView view = Window.TabViews.Open(Drawings.ByID(int.Parse(f[1])));
                         if (bool.Parse(f[2]))
-                            view.Activate();
+                            activeView = view;
                         break;
                     case "current":
                         LayerTable.CurrentLayer = LayerTable.GetLayerByID(int.Parse(f[1]));
@@ -208,6 +217,7 @@ namespace RootPro.RootProCAD
             Layout paperLayout = Drawings.SelectMany(d => d.Layouts).FirstOrDefault(l => l.Drawing is Paper);
             if (CurrentLayout == null && paperLayout != null)
                 CurrentLayout = paperLayout;
+            activeView?.Activate();
             if (Window.ActiveTabView == null && Drawings.OfType<Paper>().Any())
                 Window.TabViews.Open(Drawings.OfType<Paper>().First()).Activate();
         }

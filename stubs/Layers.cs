@@ -110,6 +110,14 @@ namespace RootPro.RootProCAD
             return layer;
         }
 
+        /// <summary>Host side: moves the layer to the position given within this collection, as the layer bar does.</summary>
+        public void Move(Layer layer, int index)
+        {
+            layers.Remove(layer);
+            layers.Insert(index, layer);
+            doc.Raise(a => a.OnLayerOrderChanged());
+        }
+
         /// <summary>Removes the layer, a group with all below it, and the shapes that lie on them.</summary>
         public void RemoveByID(int id)
         {

@@ -27,7 +27,7 @@ namespace RCAddInSelectLayerGroupCS.Tests
 
         /// <summary>
         /// Groups "A" and "B" and editable part drawings of the same names on one paper, with the
-        /// current layer "b1" in group B and part A's tab view active.
+        /// current layer "b1" in group B and part A's tab view open behind the paper's.
         /// </summary>
         public static readonly string[] Linkable =
         {
@@ -45,8 +45,8 @@ namespace RCAddInSelectLayerGroupCS.Tests
             "layout|13|8|10|Layout B|1|50|False|0",
             "shape|9|3",
             "shape|10|7",
-            "view|8|False",
-            "view|9|True",
+            "view|8|True",
+            "view|9|False",
             "current|7",
         };
     }

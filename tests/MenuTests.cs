@@ -220,6 +220,31 @@ namespace RCAddInSelectLayerGroupCS.Tests
             }
         }
 
+        [Fact]
+        public void DrawingLayoutSetting_OnUnlinkedSelectedGroup_StaysOnThatGroup()
+        {
+            using (AddInHost h = new AddInHost())
+            {
+                Document doc = h.NewDocument(2);
+                Layer d1 = h.Group(0).ChildLayers.ElementAt(1);
+                h.Group(0).Description = "RC_LayerID(" + d1.ID + ")";
+                doc.Drawings.First().Layouts.Add("Layout Spare", doc.Drawings.AddPart("Spare"));
+                h.Tabs.SelectedIndex = 0;
+                Assert.Equal(d1, doc.LayerTable.CurrentLayer);
+                Assert.Equal("Layout (Part 1)", doc.CurrentLayout.Name);
+
+                Answering(() => h.ClickGroupMenu(0, "drawinglayoutSettingToolStripMenuItem"), f =>
+                {
+                    ((ComboBox)f.Controls.Find("layoutComboBox", true)[0]).SelectedItem = "Layout Spare";
+                    Fill(("numeratorTextBox", "3"), ("denominatorTextBox", "4"))(f);
+                });
+                Assert.Equal(4, h.Layout("Layout Spare").ScaleXDenominator);
+                Assert.Equal(d1, doc.LayerTable.CurrentLayer);
+                Assert.Equal("Layout Spare", doc.CurrentLayout.Name);
+                Assert.Equal(0, h.Tabs.SelectedIndex);
+            }
+        }
+
         [Theory]
         [InlineData("x", "1")]
         [InlineData("1", "0")]

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RootPro.RootProCAD;
@@ -36,6 +37,8 @@ namespace RCAddInSelectLayerGroupCS.Tests
                 group.ChildLayers.RemoveByID(group.ChildLayers.ElementAt(1).ID);
                 Assert.Equal(new[] { "0", "2", "Walls" }, RowNames(tab).Take(3));
                 Assert.Equal("", RowNames(tab)[15]);
+                group.ChildLayers.Move(group.ChildLayers.ElementAt(2), 0);
+                Assert.Equal(new[] { "Walls", "0", "2", "4" }, RowNames(tab).Take(4));
                 doc.LayerTable.CurrentLayer = group.ChildLayers.ElementAt(2);
                 Assert.True(Radios(tab)[2].Checked);
                 h.Layout("Layout (Part 0)").ScaleXDenominator = 100;
@@ -50,6 +53,48 @@ namespace RCAddInSelectLayerGroupCS.Tests
                 h.Host.Documents.Add("");
                 Assert.False(h.Tabs.Enabled);
                 Assert.Equal("", RowNames(h.Tab(0))[0]);
+                doc.Activate();
+                Assert.True(h.Tabs.Enabled);
+                Assert.Equal("Walls", RowNames(h.Tab(0))[0]);
+            }
+        }
+
+        [Fact]
+        public void HostCurrentLayerInAnotherGroup_IsKept_TabAndLayoutFollow()
+        {
+            using (AddInHost h = new AddInHost())
+            {
+                Document doc = h.NewDocument(2);
+                h.Tabs.SelectedIndex = 0;
+                Assert.Contains("RC_LayerID(", h.Group(1).Description);
+                Layer layer5 = h.Group(1).ChildLayers.ElementAt(5);
+                doc.LayerTable.CurrentLayer = layer5;
+                Assert.Equal(layer5, doc.LayerTable.CurrentLayer);
+                Assert.Equal(1, h.Tabs.SelectedIndex);
+                Assert.Equal("Layout (Part 1)", doc.CurrentLayout.Name);
+            }
+        }
+
+        [Fact]
+        public void NewDocument_RepaintsStateButtonsAndTabsOfPaintedPanel()
+        {
+            using (AddInHost h = new AddInHost())
+            {
+                h.Host.Documents.Add("");
+                System.Windows.Forms.Application.DoEvents();
+                LayerStateButton[] buttons = StateButtons(h.Tab(0));
+                bool[] buttonShowsLayer = new bool[16], tabShowsEnabled = new bool[16];
+                for (int i = 0; i < 16; i++)
+                {
+                    int row = i;
+                    buttons[i].Paint += (s, e) => buttonShowsLayer[row] = buttons[row].layer != null;
+                }
+                h.Tabs.DrawItem += (s, e) => tabShowsEnabled[e.Index] = h.Tab(e.Index).Enabled;
+
+                h.NewDocument();
+                System.Windows.Forms.Application.DoEvents();
+                Assert.All(buttonShowsLayer, Assert.True);
+                Assert.Equal(new[] { true, false, false }, tabShowsEnabled.Take(3));
             }
         }
 
@@ -161,6 +206,13 @@ namespace RCAddInSelectLayerGroupCS.Tests
                 h.Host.ActiveWindow.TabViews.Open(h.Layout("Layout (Part 1)").Drawing).Activate();
                 Assert.Equal(1, h.Tabs.SelectedIndex);
                 Assert.Equal(h.Group(1), doc.LayerTable.CurrentLayer.ParentLayer);
+
+                string path = Path.Combine(Path.GetTempPath(), "parttab.rpcd");
+                doc.Save(path);
+                Document reopened = h.Host.Documents.Open(path, false);
+                Assert.Equal(RootPro.RootProCAD.UI.TabViewType.Part, h.Host.ActiveTabView.TabViewType);
+                Assert.Equal("Part 1", reopened.CurrentDrawing.Name);
+                Assert.Equal(1, h.Tabs.SelectedIndex);
             }
         }
 
@@ -196,6 +248,19 @@ namespace RCAddInSelectLayerGroupCS.Tests
             }
         }
 
+        /// <summary>What a tooltip's Draw handler paints when its event carries the text given.</summary>
+        private static byte[] DrawnToolTip(object owner, string handler, ToolTip toolTip, Control control, string eventText)
+        {
+            using (Bitmap bitmap = new Bitmap(300, 100))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (MemoryStream png = new MemoryStream())
+            {
+                Invoke(owner, handler, toolTip, new DrawToolTipEventArgs(g, null, control, new Rectangle(0, 0, 300, 100), eventText, SystemColors.Info, SystemColors.InfoText, SystemFonts.DefaultFont));
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                return png.ToArray();
+            }
+        }
+
         [Fact]
         public void Tooltips_ShowGroupLayoutAndScaleOfTab_AndLayerNameOfRow()
         {
@@ -211,12 +276,17 @@ namespace RCAddInSelectLayerGroupCS.Tests
                 Assert.Contains("Part 0", text);
                 Assert.Contains("Layout (Part 0)", text);
                 Assert.Contains("1 / 1", text);
+                // Mono hands Draw the text the tooltip held before Popup; the text Popup set is drawn.
+                Assert.Equal(DrawnToolTip(h.Panel, "groupToolTip_Draw", groupToolTip, h.Tabs, text),
+                             DrawnToolTip(h.Panel, "groupToolTip_Draw", groupToolTip, h.Tabs, "Layer groups"));
 
                 LayerGroupsLayerControl tab = h.Tab(0);
                 ToolTip layerToolTip = Get<ToolTip>(tab, "layerToolTip");
                 Label number = Get<Label[]>(tab, "layerNumberLabels")[9];
                 Invoke(tab, "layerToolTip_Popup", layerToolTip, new PopupEventArgs(number, number, false, Size.Empty));
                 Assert.Equal(Res("layerNameLabelsToolTipHeadText") + "9", layerToolTip.GetToolTip(number));
+                Assert.Equal(DrawnToolTip(tab, "layerToolTip_Draw", layerToolTip, number, layerToolTip.GetToolTip(number)),
+                             DrawnToolTip(tab, "layerToolTip_Draw", layerToolTip, number, Res("layerNameLabelsToolTipHeadText")));
             }
         }
     }
