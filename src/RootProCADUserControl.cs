@@ -3145,6 +3145,12 @@ namespace RCAddInSelectLayerGroupCS
                 //ツールチップを表示する位置の検索を行う
                 Point screenPt = Cursor.Position;
                 Point clientPt = tabControlTmp.PointToClient(screenPt);
+                //タブページの上では表示しない(Mono では子コントロールの上でもポップアップする)
+                if (tabControlTmp.GetChildAtPoint(clientPt) != null)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 int tabIndex = this.layerGroupTabControl.GetTabIndexUnderPoint(clientPt);
                 if (tabIndex >= 0)
                 {

@@ -283,6 +283,10 @@ namespace RCAddInSelectLayerGroupCS.Tests
                 LayerGroupsLayerControl tab = h.Tab(0);
                 ToolTip layerToolTip = Get<ToolTip>(tab, "layerToolTip");
                 Label number = Get<Label[]>(tab, "layerNumberLabels")[9];
+                Cursor.Position = Get<Label[]>(tab, "layerNameLabels")[9].PointToScreen(new Point(2, 2));
+                PopupEventArgs overRow = new PopupEventArgs(h.Tabs, h.Tabs, false, Size.Empty);
+                Invoke(h.Panel, "groupToolTip_Popup", groupToolTip, overRow);
+                Assert.True(overRow.Cancel);
                 Invoke(tab, "layerToolTip_Popup", layerToolTip, new PopupEventArgs(number, number, false, Size.Empty));
                 Assert.Equal(Res("layerNameLabelsToolTipHeadText") + "9", layerToolTip.GetToolTip(number));
                 Assert.Equal(DrawnToolTip(tab, "layerToolTip_Draw", layerToolTip, number, layerToolTip.GetToolTip(number)),
