@@ -24,13 +24,13 @@ namespace RCAddInSelectLayerGroupCS
                 return tabViewType;
 
             RootPro.RootProCAD.UI.TabViewType tabType = activeTabView.TabViewType;
-            // A Layout tab maps to Paper and a Drawing tab maps to Part. Any other type keeps the
-            // Empty value set above.
+            // A Layout tab maps to Paper, a Drawing tab to Part, a draw-component tab to DrawComponent
+            // and a Layer tab to LayerView. Any other type keeps the Empty value set above.
             if (tabType == RootPro.RootProCAD.UI.TabViewType.TabViewType_Layout)
                 tabViewType = RC_TabViewType.RC_TabViewType_Paper;
             else if (tabType == RootPro.RootProCAD.UI.TabViewType.TabViewType_Drawing)
                 tabViewType = RC_TabViewType.RC_TabViewType_Part;
-            else if (tabType == RootPro.RootProCAD.UI.TabViewType.TabViewType_Drawing)
+            else if (tabType == RootPro.RootProCAD.UI.TabViewType.TabViewType_DrawComponent)
                 tabViewType = RC_TabViewType.RC_TabViewType_DrawComponent;
             else if (tabType == RootPro.RootProCAD.UI.TabViewType.TabViewType_Layer)
                 tabViewType = RC_TabViewType.RC_TabViewType_LayerView;
@@ -105,7 +105,7 @@ namespace RCAddInSelectLayerGroupCS
         {
             if (IsUseLayerShape(doc, layer, false))
             {
-                string msg = string.Format(Properties.Resources.dontDeleteDrawGroupLayerMsg, layer.Name);
+                string msg = string.Format(Properties.Resources.deleteUseLayerMsg, layer.Name);
                 if (!layer.IsGroup)
                     msg += "\n" + Properties.Resources.deleteUseLayerQuestion;
                 else

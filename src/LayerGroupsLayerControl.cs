@@ -1302,7 +1302,7 @@ namespace RCAddInSelectLayerGroupCS
       {
         RootProCAD.Layer layer = layerStateButtons[ lastContextMenuSelectLayerIndex ].layer;
 
-        EditLayerNameForm editLayerNameForm = new EditLayerNameForm( doc, layer );
+        using EditLayerNameForm editLayerNameForm = new EditLayerNameForm( doc, layer );
         if( editLayerNameForm.ShowDialog() == DialogResult.OK )
         {
           string rawLayerName = editLayerNameForm.GetName();
@@ -1344,7 +1344,7 @@ namespace RCAddInSelectLayerGroupCS
       #endregion IDの取得
 
 
-      DrawinglayoutSettingForm drawingSettingForm = new DrawinglayoutSettingForm( this );
+      using DrawinglayoutSettingForm drawingSettingForm = new DrawinglayoutSettingForm( this );
       
       drawingSettingForm.layerGroupNameLabel.Text = layerGroup.Name;
       drawingSettingForm.SetDrawingLayouts( doc.Drawings, ID );

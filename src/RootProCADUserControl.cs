@@ -2168,7 +2168,7 @@ namespace RCAddInSelectLayerGroupCS
             {
                 newDoc.UndoManager.BeginUndoUnit();
                 //レイヤグループ属性がないレイヤは削除しておく
-                foreach (RootPro.RootProCAD.Layer childLayer in checkLayerCollection)
+                foreach (RootPro.RootProCAD.Layer childLayer in new List<RootPro.RootProCAD.Layer>(checkLayerCollection))
                 {
                     if (!childLayer.IsGroup)//レイヤグループ属性がないレイヤを削除
                     {

@@ -82,7 +82,7 @@ namespace RootPro.RootProCAD
         }
     }
 
-    /// <summary>Enumerates a copy, so a layer may be removed while its collection is walked.</summary>
+    /// <summary>Enumerates the live collection by index, so a layer removed while it is walked moves the next one under the walk.</summary>
     public class LayerCollection : IEnumerable<Layer>
     {
         private readonly Document doc;
@@ -131,7 +131,11 @@ namespace RootPro.RootProCAD
                     drawing.Shapes.RemoveOnLayer(removed.ID);
         }
 
-        public IEnumerator<Layer> GetEnumerator() => layers.ToList().GetEnumerator();
+        public IEnumerator<Layer> GetEnumerator()
+        {
+            for (int i = 0; i < layers.Count; i++)
+                yield return layers[i];
+        }
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

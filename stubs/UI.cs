@@ -14,9 +14,11 @@ namespace RootPro.RootProCAD.UI
         Paper,
         Part,
         Layer,
+        DrawComponent,
         TabViewType_Layout = Paper,
         TabViewType_Drawing = Part,
-        TabViewType_Layer = Layer
+        TabViewType_Layer = Layer,
+        TabViewType_DrawComponent = DrawComponent
     }
 
     public class Window

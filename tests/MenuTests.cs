@@ -14,6 +14,8 @@ namespace RCAddInSelectLayerGroupCS.Tests
         {
             using (AddInHost h = new AddInHost())
             {
+                // A host whose new documents hold two plain layers leaves neither behind.
+                h.Host.NewDocument += (s, e) => e.Document.LayerTable.RootLayer.ChildLayers.AddLayer("1");
                 Document doc = h.NewDocument();
                 Layer group = Assert.Single(doc.LayerTable.RootLayer.ChildLayers);
                 Assert.Equal("Group 0", group.Name);

@@ -64,6 +64,7 @@ namespace RCAddInSelectLayerGroupCS.Properties
         internal static string deleteToolStripMenuItem_Click_Msg_1 { get { return ResourceManager.GetString("deleteToolStripMenuItem_Click_Msg_1", resourceCulture); } }
         internal static string deleteToolStripMenuItem_Click_Msg_2 { get { return ResourceManager.GetString("deleteToolStripMenuItem_Click_Msg_2", resourceCulture); } }
         internal static string deleteUseLayerGroupQuestion { get { return ResourceManager.GetString("deleteUseLayerGroupQuestion", resourceCulture); } }
+        internal static string deleteUseLayerMsg { get { return ResourceManager.GetString("deleteUseLayerMsg", resourceCulture); } }
         internal static string deleteUseLayerQuestion { get { return ResourceManager.GetString("deleteUseLayerQuestion", resourceCulture); } }
         internal static string documentOpenedMsg_1 { get { return ResourceManager.GetString("documentOpenedMsg_1", resourceCulture); } }
         internal static string documentOpenedMsg_2 { get { return ResourceManager.GetString("documentOpenedMsg_2", resourceCulture); } }
