@@ -82,7 +82,7 @@ namespace RootPro.RootProCAD
         }
     }
 
-    /// <summary>Enumerates the live collection by index, so a layer removed while it is walked moves the next one under the walk.</summary>
+    /// <summary>Enumerates the live list by index, as the host's collection does: removing a layer while walking it skips the next one.</summary>
     public class LayerCollection : IEnumerable<Layer>
     {
         private readonly Document doc;

@@ -14,7 +14,7 @@ namespace RCAddInSelectLayerGroupCS.Tests
         {
             using (AddInHost h = new AddInHost())
             {
-                // A host whose new documents hold two plain layers leaves neither behind.
+                // The host's new document holds two plain layers here; neither may be left behind.
                 h.Host.NewDocument += (s, e) => e.Document.LayerTable.RootLayer.ChildLayers.AddLayer("1");
                 Document doc = h.NewDocument();
                 Layer group = Assert.Single(doc.LayerTable.RootLayer.ChildLayers);
