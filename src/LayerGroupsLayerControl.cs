@@ -481,10 +481,10 @@ namespace RCAddInSelectLayerGroupCS
       int id;
 
       #region IDの取得
-      int resultInt, channel;
+      int firstIndex, textLength;
       // The group's description holds the last stored current-layer ID under "RC_LayerID". An ID
       // that is no longer valid in the document becomes -1.
-      id = RootProCADUserControl.GetIdFromLayerGroupDescription( layerGroup, "RC_LayerID", out resultInt, out channel );
+      id = RootProCADUserControl.GetIdFromLayerGroupDescription( layerGroup, RootProCADUserControl.ItemName_CurrentLayerID, out firstIndex, out textLength );
 
       if( AddInTools.IsValidLayerID( doc, id ) == false )
       {
@@ -649,10 +649,10 @@ namespace RCAddInSelectLayerGroupCS
       }
 
       #region IDの取得
-      int resultInt, channel;
+      int firstIndex, textLength;
       // The linked layout ID is stored under "RC_LayoutID" in the group description. A negative ID
       // means no layout is linked, and null is returned.
-      int id = RootProCADUserControl.GetIdFromLayerGroupDescription( layerGroup, "RC_LayoutID", out resultInt, out channel );
+      int id = RootProCADUserControl.GetIdFromLayerGroupDescription( layerGroup, RootProCADUserControl.ItemName_InterlockingDrawingLayoutID, out firstIndex, out textLength );
       if( id >= 0 )
       {
         layout = AddInTools.GetLayoutOfID( doc, id );
@@ -792,10 +792,10 @@ namespace RCAddInSelectLayerGroupCS
         return;
       }
 
-      int resultInt, channel;
+      int firstIndex, textLength;
       // This parameter shadows the field, so the layout is read from the group passed in, not from
       // the group shown.
-      int layoutID = RootProCADUserControl.GetIdFromLayerGroupDescription( layerGroup, "RC_LayoutID", out resultInt, out channel );
+      int layoutID = RootProCADUserControl.GetIdFromLayerGroupDescription( layerGroup, RootProCADUserControl.ItemName_InterlockingDrawingLayoutID, out firstIndex, out textLength );
 
       RootProCAD.Layout layout = AddInTools.GetLayoutOfID( doc, layoutID );
       UpdateLayoutInfo( layout );
@@ -811,12 +811,12 @@ namespace RCAddInSelectLayerGroupCS
       {
         interlockingDrawingLayoutNameLabel.Text = layout.Name;
 
-        double scalex_height = layout.ScaleXNumerator;
-        double scalex_width = layout.ScaleXDenominator;
+        double scalexNum = layout.ScaleXNumerator;
+        double scalexDen = layout.ScaleXDenominator;
         string scaleText = Properties.Resources.scale;
         // The scale is shown as numerator over denominator. A layout at 1 to 100 shows the scale
         // resource followed by ": 1 / 100".
-        scaleText = scaleText + ": " + scalex_height.ToString() + " / " + scalex_width.ToString();
+        scaleText = scaleText + ": " + scalexNum.ToString() + " / " + scalexDen.ToString();
         scaleLabel.Text = scaleText;
       }
       else
@@ -829,7 +829,7 @@ namespace RCAddInSelectLayerGroupCS
     /// 選択した項目のレイヤの状態を次の項目に変更する
     /// </summary>
     /// <param name="layerStateButton">選択した項目</param>
-    private void TorugLayerState( LayerStateButton layerStateButton )
+    private void ToggleLayerState( LayerStateButton layerStateButton )
     {
       if( layerStateButton.layer == null )
       {
@@ -1013,7 +1013,7 @@ namespace RCAddInSelectLayerGroupCS
     private void layerStateButton_Click( object sender, EventArgs e )
     {
       LayerStateButton layerStateButton = (LayerStateButton)sender;
-      TorugLayerState( layerStateButton );
+      ToggleLayerState( layerStateButton );
     }
 
     /// <summary>
@@ -1338,9 +1338,9 @@ namespace RCAddInSelectLayerGroupCS
       }
 
       #region IDの取得
-      int resultInt, channel;
+      int firstIndex, textLength;
       // The current link is passed to the dialog so that it can preselect that layout.
-      int ID = RootProCADUserControl.GetIdFromLayerGroupDescription( layerGroup, "RC_LayoutID", out resultInt, out channel );
+      int ID = RootProCADUserControl.GetIdFromLayerGroupDescription( layerGroup, RootProCADUserControl.ItemName_InterlockingDrawingLayoutID, out firstIndex, out textLength );
       #endregion IDの取得
 
 
@@ -1374,7 +1374,7 @@ namespace RCAddInSelectLayerGroupCS
 
         // The link, current layer, scale and current layout change together in one undo unit.
         doc.UndoManager.BeginUndoUnit();
-        RootProCADUserControl.SetIdToLayerGroupDescription( layerGroup, "RC_LayoutID", selectedLayoutID );
+        RootProCADUserControl.SetIdToLayerGroupDescription( layerGroup, RootProCADUserControl.ItemName_InterlockingDrawingLayoutID, selectedLayoutID );
 
         if( selectedLayoutID >= 0 )
         {
