@@ -30,7 +30,7 @@ namespace RCAddInSelectLayerGroupCS
       // Every array has exactly 16 slots, matched by the numeric suffix of the designer control
       // names. The loop at the end of the constructor dereferences every slot, so all 16 controls
       // of each kind must exist under those names.
-      int bttonCount = 16;
+      int bttonCount = RootProCADUserControl.RcAddInMaxChildLayerSize;
       currentLayerButtons = new System.Windows.Forms.RadioButton[ bttonCount ];
       for( int i = 0 ; i < bttonCount ; i++ )
       {
@@ -147,7 +147,7 @@ namespace RCAddInSelectLayerGroupCS
       int currentLayerButtonY_Offset = (int)( (firstLayerNameLabel_Bounds.Height - currentLayerRadioButton0.Size.Height) * 0.5 );
       int layerStateButtonY_Offset = (int)( ( firstLayerNameLabel_Bounds.Height - layerStateButton0.Size.Height) * 0.5 );
 
-      int layerControlCount = 16;
+      int layerControlCount = RootProCADUserControl.RcAddInMaxChildLayerSize;
       for( int l = 0 ; l < layerControlCount ; l++ )
       {
         // Row 0 keeps its designer position and size and anchors the layout. Every later row
@@ -241,7 +241,7 @@ namespace RCAddInSelectLayerGroupCS
       // matches, the method returns and the tooltip keeps its default size.
       if( tootipText == "" )
       {
-        int bttonCount = 16;
+        int bttonCount = RootProCADUserControl.RcAddInMaxChildLayerSize;
         for( int i = 0 ; i < bttonCount ; i++ )
         {
           if( assocateControl.Equals( currentLayerButtons[ i ] ) )
@@ -592,8 +592,7 @@ namespace RCAddInSelectLayerGroupCS
     /// <returns></returns>
     public LayerStateButton GetLayerStateButton( int layerID )
     {
-      int maxChildLayerSize = 16;
-      for( int i = 0 ; i < maxChildLayerSize ; i++ )
+      for( int i = 0 ; i < RootProCADUserControl.RcAddInMaxChildLayerSize ; i++ )
       {
         if( layerStateButtons[ i ].layer != null && layerStateButtons[ i ].layer.ID == layerID )
         {
@@ -610,8 +609,7 @@ namespace RCAddInSelectLayerGroupCS
     /// </summary>
     public void InvalidateAllEmptyLayerButton()
     {
-      int maxChildLayerSize = 16;
-      for( int i = 0 ; i < maxChildLayerSize ; i++ )
+      for( int i = 0 ; i < RootProCADUserControl.RcAddInMaxChildLayerSize ; i++ )
       {
         // Only rows whose layer has IsInUse false are repainted.
         if( layerStateButtons[ i ].layer != null && layerStateButtons[ i ].layer.IsInUse == false)
@@ -669,8 +667,7 @@ namespace RCAddInSelectLayerGroupCS
     {
       // Number labels are not changed here; SetLayerGroup handles their Enabled state. The enabled
       // argument applies to every row, filled or not.
-      int maxChildLayerSize = 16;
-      for( int i = 0 ; i < maxChildLayerSize ; i++ )
+      for( int i = 0 ; i < RootProCADUserControl.RcAddInMaxChildLayerSize ; i++ )
       {
         currentLayerButtons[ i ].Checked = false;
         currentLayerButtons[ i ].Enabled = enabled;
@@ -724,8 +721,7 @@ namespace RCAddInSelectLayerGroupCS
       {
         isLayerGroup = true;
       }
-      int rcAddInMaxChildLayerSize = 16;
-      for( int b = 0 ; b < rcAddInMaxChildLayerSize ; b++ )
+      for( int b = 0 ; b < RootProCADUserControl.RcAddInMaxChildLayerSize ; b++ )
       {
         if( layerStateButtons[ b ].layer != null )
         {
@@ -765,8 +761,7 @@ namespace RCAddInSelectLayerGroupCS
     /// </summary>
     public void InvalidateLayerStateButtons()
     {
-      int rcAddInMaxChildLayerSize = 16;
-      for( int b = 0 ; b < rcAddInMaxChildLayerSize ; b++ )
+      for( int b = 0 ; b < RootProCADUserControl.RcAddInMaxChildLayerSize ; b++ )
       {
         if( layerStateButtons[ b ].layer != null )
         {
@@ -902,8 +897,7 @@ namespace RCAddInSelectLayerGroupCS
     private void SetCurrentLayer( RadioButton radioButton )
     {
       int index = -1;
-      int maxChildLayerSize = 16;
-      for( int i = 0 ; i < maxChildLayerSize ; i++ )
+      for( int i = 0 ; i < RootProCADUserControl.RcAddInMaxChildLayerSize ; i++ )
       {
         // The radio buttons have AutoCheck off. Clicking them does not move the check; it follows
         // the document's current layer on the next refresh.
@@ -928,8 +922,7 @@ namespace RCAddInSelectLayerGroupCS
     private void SetCurrentLayer( Label label )
     {
       int index = -1;
-      int maxChildLayerSize = 16;
-      for( int i = 0 ; i < maxChildLayerSize ; i++ )
+      for( int i = 0 ; i < RootProCADUserControl.RcAddInMaxChildLayerSize ; i++ )
       {
         if( layerNameLabels[ i ].Equals( label ) || layerNumberLabels[i].Equals(label) )
         {
@@ -990,8 +983,7 @@ namespace RCAddInSelectLayerGroupCS
     /// <returns>レイヤID</returns>
     public int GetCheckedCurrentLayerRadioButtonLayerID()
     {
-      int maxChildLayerSize = 16;
-      for( int i = 0 ; i < maxChildLayerSize ; i++ )
+      for( int i = 0 ; i < RootProCADUserControl.RcAddInMaxChildLayerSize ; i++ )
       {
         if( currentLayerButtons[ i ].Checked )
         {
@@ -1023,12 +1015,11 @@ namespace RCAddInSelectLayerGroupCS
     /// <returns>添え字</returns>
     private int GetLayerStateButtonIndex( Control source )
     {
-      int maxChildLayerSize = 16;
       int index = -1;
       // The exact type is compared, so a subclass of RadioButton or Label would not be found.
       if( source.GetType().Equals( typeof( LayerStateButton ) ) )
       {
-        for( int i = 0 ; i < maxChildLayerSize ; i++ )
+        for( int i = 0 ; i < RootProCADUserControl.RcAddInMaxChildLayerSize ; i++ )
         {
           if( layerStateButtons[ i ].Equals( source ) )
           {
@@ -1038,7 +1029,7 @@ namespace RCAddInSelectLayerGroupCS
       }
       else if( source.GetType().Equals( typeof( RadioButton ) ) )
       {
-        for( int i = 0 ; i < maxChildLayerSize ; i++ )
+        for( int i = 0 ; i < RootProCADUserControl.RcAddInMaxChildLayerSize ; i++ )
         {
           if( currentLayerButtons[ i ].Equals( source ) )
           {
@@ -1048,7 +1039,7 @@ namespace RCAddInSelectLayerGroupCS
       }
       else if( source.GetType().Equals( typeof( Label ) ) )
       {
-        for( int i = 0 ; i < maxChildLayerSize ; i++ )
+        for( int i = 0 ; i < RootProCADUserControl.RcAddInMaxChildLayerSize ; i++ )
         {
           if( layerNameLabels[ i ].Equals( source ) || layerNumberLabels[i].Equals(source) )
           {
@@ -1382,8 +1373,7 @@ namespace RCAddInSelectLayerGroupCS
           // current. Only then is the linked layout made the document's current layout.
           if( ! IsDocumentCurrentLayer() )
           {
-            int maxChildLayerSize = 16;
-            for( int i = 0; i < maxChildLayerSize; i++ )
+            for( int i = 0; i < RootProCADUserControl.RcAddInMaxChildLayerSize; i++ )
             {
               if( layerStateButtons[ i ].layer != null )
               {
