@@ -8,10 +8,6 @@ using RootPro.RootProCAD.UI;
 
 #pragma warning disable CS0618
 
-#pragma warning disable CS8600
-#pragma warning disable CS8602
-#pragma warning disable CS8622
-
 namespace RCAddInSelectLayerGroupCS
 {
     public class RootProCADUserControl : UserControl
@@ -262,7 +258,7 @@ namespace RCAddInSelectLayerGroupCS
             this.app.SaveAddInSettings(this.app.addInSettings);
 
 
-            this.RemoveEventHandler(); ;
+            this.RemoveEventHandler();
 
 
             this.RemoveAppCommand();
@@ -1525,10 +1521,9 @@ namespace RCAddInSelectLayerGroupCS
 
 
                                     //配置図面が倍率値(幅と高さ)がちゃんと同じか
-                                    bool isEnableScaleY = checkLayout.EnableScaleY;
                                     // A layout with a separate Y scale is rejected so that each
                                     // part drawing has one uniform scale for the layer group.
-                                    if (isEnableScaleY == true)
+                                    if (checkLayout.EnableScaleY)
                                     {
                                         //倍率値(幅と高さ)が異なる場合はRootProCADが基本とするフォーマット上問題ない
                                         errorCode = 4;//配置図面が倍率値(幅と高さ)が異なる
@@ -1834,8 +1829,6 @@ namespace RCAddInSelectLayerGroupCS
         /// <returns></returns>
         private int GetCurrentLayerIDinLayerGroup(RootPro.RootProCAD.Layer layerGroup, int documentCurrentLayerID)
         {
-            int cmpareLayerID = documentCurrentLayerID;
-
             int retLayerID = -1;
 
             int cmpareID = -1; //比較用のレイヤをセットするための変数
@@ -1844,9 +1837,9 @@ namespace RCAddInSelectLayerGroupCS
             {
                 if (childLayer.IsGroup == false)
                 {
-                    if (childLayer.ID == cmpareLayerID)
+                    if (childLayer.ID == documentCurrentLayerID)
                     {
-                        return cmpareLayerID;
+                        return documentCurrentLayerID;
                     }
                     else if(cmpareID == -1)
                     {
@@ -1915,12 +1908,12 @@ namespace RCAddInSelectLayerGroupCS
             int itemStrLen = itemLastIndex - (itemFirstIndex + findItemNameMojisuu);
 
             string idchar = strDescription.Substring((itemFirstIndex + findItemNameMojisuu), itemStrLen);
-            int lglInt;
+            int parsedID;
             // A non-numeric or empty text between the parentheses leaves retID at -1 and both out
             // values at -1, so callers treat a malformed item the same as a missing one.
-            if (int.TryParse(idchar, out lglInt))
+            if (int.TryParse(idchar, out parsedID))
             {
-                retID = lglInt;
+                retID = parsedID;
                 findFirstIndex = itemFirstIndex;
                 findTextLength = (itemLastIndex - itemFirstIndex) + 1;
             }
@@ -2065,11 +2058,11 @@ namespace RCAddInSelectLayerGroupCS
                     }
                     else
                     {
-                        if(childLayer.Hide == false && hideFlgValue == (int)1)//非表示bool値設定の場合
+                        if(childLayer.Hide == false && hideFlgValue == 1)//非表示bool値設定の場合
                         {
                             childLayer.Hide = true;
                         }
-                        else if(childLayer.Hide == true && hideFlgValue == (int)0)//表示bool値設定の場合
+                        else if(childLayer.Hide == true && hideFlgValue == 0)//表示bool値設定の場合
                         {
                             childLayer.Hide = false;
                         }
@@ -2329,12 +2322,12 @@ namespace RCAddInSelectLayerGroupCS
                     RootPro.RootProCAD.Drawing newDrawing = drawingCollection.AddPart(drawingName);
                     // The name is read back from the new drawing because the collection may not
                     // keep the requested name as given.
-                    drawingName = ((RootPro.RootProCAD.Drawing)newDrawing).Name;
+                    drawingName = newDrawing.Name;
 
                     //紙図面にもう一つLayout追加
                     RootPro.RootProCAD.LayoutCollection collection = drawing.Layouts;
                     string layoutName = "Layout (" + drawingName + ")";
-                    ret = collection.Add(layoutName, ((RootPro.RootProCAD.Drawing)newDrawing));
+                    ret = collection.Add(layoutName, newDrawing);
 
                     int paperIndex = AddInTools.GetPaperDrawingLayoutIndex(collection);//結果なし=-1
                     if (paperIndex >= 0)
@@ -2347,7 +2340,7 @@ namespace RCAddInSelectLayerGroupCS
 
                     // Adding a part drawing can open its view, so that view is closed to keep
                     // editing on the paper.
-                    this.ClosePartDrawingView(((RootPro.RootProCAD.Drawing)newDrawing).ID);
+                    this.ClosePartDrawingView(newDrawing.ID);
 
                     if (undoUnit)
                     {
@@ -2507,8 +2500,8 @@ namespace RCAddInSelectLayerGroupCS
             RootPro.RootProCAD.Layout partLayout = this.GetContextMenuSelectLayerGroupInterlockingDrawingLayout();
             if (partLayout != null)
             {
-                this.drawingToolStripMenuItem.Enabled = true; ;//配置図面の表示状態のメニューを利用可能にする
-                this.drawinglayoutSettingToolStripMenuItem.Enabled = true; ;//コンテキストメニューの配置図面の設定のメニューを利用可能にする
+                this.drawingToolStripMenuItem.Enabled = true;//配置図面の表示状態のメニューを利用可能にする
+                this.drawinglayoutSettingToolStripMenuItem.Enabled = true;//コンテキストメニューの配置図面の設定のメニューを利用可能にする
                 
                 RootPro.RootProCAD.Drawing drawing = partLayout.Drawing;
                 RootPro.RootProCAD.ShapeState shapeState = drawing.State;
@@ -2524,7 +2517,7 @@ namespace RCAddInSelectLayerGroupCS
             }
             else
             {
-                this.drawingToolStripMenuItem.Enabled = false; ;//配置図面の表示状態のメニューを利用不可能にする
+                this.drawingToolStripMenuItem.Enabled = false;//配置図面の表示状態のメニューを利用不可能にする
                 this.drawinglayoutSettingToolStripMenuItem.Enabled = false;//コンテキストメニューの配置図面の設定のメニューを利用不可能にする
             }
         }
@@ -3223,18 +3216,18 @@ namespace RCAddInSelectLayerGroupCS
             e.DrawBorder();
 
             //表示する文字のマージン
-            int marginCharacter = (int)((double)this.Font.Height * 0.5);
+            int marginCharacter = (int)(this.Font.Height * 0.5);
 
             //表示テキスト範囲
-            Rectangle floor_rect = e.Bounds;
-            floor_rect.Offset(marginCharacter, marginCharacter);
+            Rectangle textRect = e.Bounds;
+            textRect.Offset(marginCharacter, marginCharacter);
 
             //表示する文字の色と形式
             Color fontColor = groupToolTip.ForeColor;
             TextFormatFlags format = TextFormatFlags.Default;
 
             //テキスト表示(Popup で設定した文字列。Mono では e.ToolTipText が前回の文字列のままになる)
-            TextRenderer.DrawText(e.Graphics, groupToolTip.GetToolTip(e.AssociatedControl), this.Font, floor_rect, fontColor, format);
+            TextRenderer.DrawText(e.Graphics, groupToolTip.GetToolTip(e.AssociatedControl), this.Font, textRect, fontColor, format);
         }
 
         private void manualToolStripMenuItem_Click(object sender, EventArgs e)
