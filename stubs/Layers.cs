@@ -82,7 +82,7 @@ namespace RootPro.RootProCAD
         }
     }
 
-    /// <summary>Enumerates the live list by index, as the host's collection does: removing a layer while walking it skips the next one.</summary>
+    /// <summary>Enumerates the live list by index, so removing a layer while walking it skips the next one.</summary>
     public class LayerCollection : IEnumerable<Layer>
     {
         private readonly Document doc;
